@@ -1,0 +1,220 @@
+// Stand-in for the Visual C++ libraries that the SnagitCommonInterop module was linked with:
+// the C++ runtime's startup code (msvcrt/mstartup), ATL, MFC, msclr and the STL, and the
+// Win32 types they use. Native objects are opaque structs; only what Module1.cs calls is here.
+using System;
+
+internal struct HWND__ { }
+internal struct HINSTANCE__ { }
+internal struct HKEY__ { }
+internal struct _RTL_CRITICAL_SECTION { }
+internal struct _EXCEPTION_POINTERS { }
+internal struct tagVARIANT { }
+internal struct _GUID { }
+internal struct CArchive { }
+internal struct CDumpContext { }
+internal struct PostDllMain { }
+internal struct PostRawDllMain { }
+
+// gcroot<T>: one GCHandle slot.
+internal struct cf { }
+internal struct cg { }
+internal struct cx { }
+internal struct da { }
+internal struct ec { }
+internal struct ed { }
+internal struct pq { }
+
+internal enum __enative_startup_state {
+    __uninitialized,
+    __initializing,
+    __initialized
+}
+
+namespace ATL {
+    // CStringW (dn) and its base CSimpleStringT (dp): one pointer to the characters.
+    internal struct dn { }
+    internal struct dp { }
+    internal struct CComCriticalSection { }
+    internal struct CComBSTR { }
+    internal struct CComVariant { }
+    internal struct CFileTimeSpan { }
+    internal struct CAtlReleaseManagedClassFactories { }
+    internal struct CRegKey { }
+
+    internal unsafe struct CHandle {
+        internal void* m_h;
+    }
+}
+
+namespace std {
+    internal struct _Exception_ptr { }
+    internal struct _Iterator_base12 { }
+    internal struct _Container_base12 { }
+    internal struct cc { }
+}
+
+namespace msclr {
+    internal struct cd { }
+    internal struct ce { }
+    internal struct cw { }
+    internal struct cz { }
+    internal struct eb { }
+}
+
+namespace msclr.interop.details {
+    internal struct dh { }
+}
+
+namespace msclr.delegate_map.@internal {
+    internal struct ea { }
+}
+
+namespace b {
+    internal class Progress {
+        internal enum State {
+            Uninitialized,
+            Started,
+            Completed
+        }
+    }
+
+    internal class ModuleLoadException : Exception {
+        internal ModuleLoadException(string message) : base(message) {
+        }
+
+        internal ModuleLoadException(string message, Exception innerException) : base(message, innerException) {
+        }
+    }
+
+    internal class ModuleLoadExceptionHandlerException : ModuleLoadException {
+        internal ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException) {
+            this.NestedException = nestedException;
+        }
+
+        internal Exception NestedException { get; }
+    }
+
+    internal sealed class ModuleUninitializer {
+        internal static readonly ModuleUninitializer _ModuleUninitializer = new ModuleUninitializer();
+
+        internal void AddHandler(EventHandler handler) {
+            AppDomain.CurrentDomain.DomainUnload += handler;
+        }
+    }
+
+    internal struct LanguageSupport { }
+
+    internal class ThisModule { }
+}
+
+internal partial class Module1 {
+    // The C++ runtime's startup state: module count, default-domain flags, the native startup
+    // state and the DllMain reasons (uint.MaxValue while unset), the process exit list.
+    internal static int aam;
+    internal static bool aaj;
+    internal static bool aak;
+    internal static bool aal;
+    internal static bool aau;
+    internal static __enative_startup_state __native_startup_state;
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal unsafe static delegate*<void>* aaz;
+    internal unsafe static delegate*<void>* aba;
+    internal static uint aay;
+
+    // ATL's CStringW keeps its header (string manager, length, allocated length, references)
+    // just before its characters; x86 layout, as the host lays it out.
+    internal unsafe static int GetStringLength(global::ATL.dp* e) {
+        return *(((int*)(global::Module1.GetStringBuffer(e))) - 3);
+    }
+
+    internal unsafe static char* GetStringBuffer(global::ATL.dp* e) {
+        return *(((char**)e));
+    }
+
+    internal unsafe static int _atexit_m(delegate*<void> func) {
+        fixed (uint* size = &global::Module1.aay)
+        fixed (delegate*<void>** end = &global::Module1.aba)
+        fixed (delegate*<void>** begin = &global::Module1.aaz) {
+            return global::Module1._atexit_helper(func, size, end, begin);
+        }
+    }
+
+    internal unsafe static void _exit_callback() {
+        global::Module1.RunExitList(global::Module1.aaz, global::Module1.aba);
+        global::Module1.aaz = null;
+        global::Module1.aba = null;
+    }
+
+    internal unsafe static void _app_exit_callback() {
+        global::Module1.RunExitList(global::Module1.__onexitbegin_app_domain, global::Module1.__onexitend_app_domain);
+        global::Module1.__onexitbegin_app_domain = null;
+        global::Module1.__onexitend_app_domain = null;
+    }
+
+    // Runs an exit list, newest first, then frees it.
+    internal unsafe static void RunExitList(delegate*<void>* encodedBegin, delegate*<void>* encodedEnd) {
+        if (encodedBegin == null) {
+            return;
+        }
+        delegate*<void>* begin = (delegate*<void>*)global::Module1.DecodePointer(encodedBegin);
+        delegate*<void>* end = (delegate*<void>*)global::Module1.DecodePointer(encodedEnd);
+        while (--end >= begin) {
+            if (*end != null) {
+                (*end)();
+            }
+        }
+        global::System.Runtime.InteropServices.Marshal.FreeHGlobal(new global::System.IntPtr(begin));
+    }
+
+    internal unsafe static void ako(object value) {
+        global::System.IntPtr h = global::System.Runtime.InteropServices.GCHandle.ToIntPtr(global::System.Runtime.InteropServices.GCHandle.Alloc(value));
+        global::Module1.LockHandle = h.ToPointer();
+    }
+
+    internal static object akp() {
+        global::System.ValueType h = global::Module1.GetLockHandle();
+        return h == null ? null : ((global::System.Runtime.InteropServices.GCHandle)(h)).Target;
+    }
+
+    internal unsafe static void akq() {
+        ((global::System.Runtime.InteropServices.GCHandle)(global::Module1.GetLockHandle())).Free();
+        global::Module1.LockHandle = null;
+    }
+
+    // The load steps, in order: the default domain's, the application domain's exit list,
+    // then the unload handler.
+    internal unsafe static void ajy(global::b.LanguageSupport* e) {
+        global::Module1.IsDefaultDomain = global::System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (global::Module1.IsDefaultDomain && global::Module1.IsInitializationRequired()) {
+            global::Module1.InitializeDefaultAppDomain(e);
+        }
+        global::Module1._initatexit_app_domain();
+        global::Module1.ManagedInitialized = 1;
+        global::Module1.InitializeUninitializer(e);
+    }
+
+    internal static void ajk() {
+        global::Module1._initatexit_m();
+        global::Module1.aaj = true;
+    }
+
+    internal unsafe static void akb() {
+        global::Module1.ExitDefaultDomain(null);
+    }
+
+    // The module has per-process work (its process exit list) and, as a C# assembly, no
+    // native initialisers of its own.
+    internal static bool ajg() {
+        return true;
+    }
+
+    internal static bool ajh() {
+        return false;
+    }
+
+    // The class-factory object's exit callback: this module registers no class factory, so
+    // the object holds none to release.
+    internal static void ahs() {
+    }
+}
