@@ -1,0 +1,4 @@
+namespace SnagitCommonDotNet {
+    public interface IMessageCenterController {
+    }
+}

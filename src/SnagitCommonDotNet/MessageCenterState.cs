@@ -1,0 +1,7 @@
+namespace SnagitCommonDotNet {
+    public enum MessageCenterState {
+        Trial,
+        EndOfTrialWithExtension,
+        EndOfTrialWithoutExtension
+    }
+}
