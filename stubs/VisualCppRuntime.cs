@@ -152,7 +152,7 @@ internal partial class Module1 {
         global::Module1.__onexitend_app_domain = null;
     }
 
-    // Runs an exit list, newest first, then frees it.
+    // Runs an exit list, newest first, then frees it and drops its reference on the lock.
     internal unsafe static void RunExitList(delegate*<void>* encodedBegin, delegate*<void>* encodedEnd) {
         if (encodedBegin == null) {
             return;
@@ -165,6 +165,7 @@ internal partial class Module1 {
             }
         }
         global::System.Runtime.InteropServices.Marshal.FreeHGlobal(new global::System.IntPtr(begin));
+        global::Module1.ReleaseLock();
     }
 
     internal unsafe static void ako(object value) {
