@@ -7,12 +7,12 @@ namespace SnagitCommonInterop.Tests {
     // header (string manager, length, allocated length, references), characters, terminator.
     public unsafe class MarshalStringTests {
         private static string Marshal(string text, int headerLength) {
-            IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(16 + (text.Length + 1) * 2);
+            IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(16 + (text.Length + 17) * 2);
             try {
                 int* header = (int*)block;
                 header[0] = 0;
                 header[1] = headerLength;
-                header[2] = text.Length;
+                header[2] = text.Length + 16;
                 header[3] = 1;
                 char* chars = (char*)(header + 4);
                 for (int i = 0; i < text.Length; i++) {
