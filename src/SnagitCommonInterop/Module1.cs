@@ -1323,7 +1323,7 @@ internal partial class Module1 {
                         }
                         *__pexit_list_size = count + growCount;
                     } catch (System.OutOfMemoryException) {
-                        System.IntPtr newSize = new System.IntPtr((int)(*__pexit_list_size * 4 + 8));
+                        System.IntPtr newSize = new System.IntPtr((int)(*__pexit_list_size * 4 + 16));
                         System.IntPtr oldBlock = new System.IntPtr(begin);
                         System.IntPtr newBlock = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(oldBlock, newSize);
                         end = (delegate*<void>*)((byte*)newBlock.ToPointer() + ((byte*)end - (byte*)begin));
