@@ -108,19 +108,20 @@ namespace b {
 }
 
 internal partial class Module1 {
-    // The C++ runtime's startup state: module count, default-domain flags, the native startup
-    // state and the DllMain reasons (uint.MaxValue while unset), the process exit list.
-    internal static int aam;
-    internal static bool aaj;
-    internal static bool aak;
-    internal static bool aal;
-    internal static bool aau;
+    // The C++ runtime's startup state: the count of domains the module is loaded in, the
+    // default-domain flags, the native startup state and the DllMain reasons (uint.MaxValue
+    // while unset), the process exit list.
+    internal static int LoadedDomainCount;
+    internal static bool InitializedPerProcess;
+    internal static bool StartupFlag;
+    internal static bool InitializedNative;
+    internal static bool InitializedNativeFromCctor;
     internal static __enative_startup_state __native_startup_state;
     internal static uint __native_dllmain_reason = uint.MaxValue;
     internal static uint __native_vcclrit_reason = uint.MaxValue;
-    internal unsafe static delegate*<void>* aaz;
-    internal unsafe static delegate*<void>* aba;
-    internal static uint aay;
+    internal unsafe static delegate*<void>* __onexitbegin_m;
+    internal unsafe static delegate*<void>* __onexitend_m;
+    internal static uint __exit_list_size;
 
     // ATL's CStringW keeps its header (string manager, length, allocated length, references)
     // just before its characters; x86 layout, as the host lays it out.
@@ -133,17 +134,17 @@ internal partial class Module1 {
     }
 
     internal unsafe static int _atexit_m(delegate*<void> func) {
-        fixed (uint* size = &global::Module1.aay)
-        fixed (delegate*<void>** end = &global::Module1.aba)
-        fixed (delegate*<void>** begin = &global::Module1.aaz) {
+        fixed (uint* size = &global::Module1.__exit_list_size)
+        fixed (delegate*<void>** end = &global::Module1.__onexitend_m)
+        fixed (delegate*<void>** begin = &global::Module1.__onexitbegin_m) {
             return global::Module1._atexit_helper(func, size, end, begin);
         }
     }
 
     internal unsafe static void _exit_callback() {
-        global::Module1.RunExitList(global::Module1.aaz, global::Module1.aba);
-        global::Module1.aaz = null;
-        global::Module1.aba = null;
+        global::Module1.RunExitList(global::Module1.__onexitbegin_m, global::Module1.__onexitend_m);
+        global::Module1.__onexitbegin_m = null;
+        global::Module1.__onexitend_m = null;
     }
 
     internal unsafe static void _app_exit_callback() {
@@ -168,24 +169,24 @@ internal partial class Module1 {
         global::Module1.ReleaseLock();
     }
 
-    internal unsafe static void ako(object value) {
+    internal unsafe static void AllocLockHandle(object value) {
         global::System.IntPtr h = global::System.Runtime.InteropServices.GCHandle.ToIntPtr(global::System.Runtime.InteropServices.GCHandle.Alloc(value));
         global::Module1.LockHandle = h.ToPointer();
     }
 
-    internal static object akp() {
+    internal static object GetLockObject() {
         global::System.ValueType h = global::Module1.GetLockHandle();
         return h == null ? null : ((global::System.Runtime.InteropServices.GCHandle)(h)).Target;
     }
 
-    internal unsafe static void akq() {
+    internal unsafe static void FreeLockHandle() {
         ((global::System.Runtime.InteropServices.GCHandle)(global::Module1.GetLockHandle())).Free();
         global::Module1.LockHandle = null;
     }
 
     // The load steps, in order: the default domain's, the application domain's exit list,
     // then the unload handler.
-    internal unsafe static void ajy(global::b.LanguageSupport* e) {
+    internal unsafe static void RunLoadSteps(global::b.LanguageSupport* e) {
         global::Module1.IsDefaultDomain = global::System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (global::Module1.IsDefaultDomain && global::Module1.IsInitializationRequired()) {
             global::Module1.InitializeDefaultAppDomain(e);
@@ -195,27 +196,27 @@ internal partial class Module1 {
         global::Module1.InitializeUninitializer(e);
     }
 
-    internal static void ajk() {
+    internal static void InitializePerProcess() {
         global::Module1._initatexit_m();
-        global::Module1.aaj = true;
+        global::Module1.InitializedPerProcess = true;
     }
 
-    internal unsafe static void akb() {
+    internal unsafe static void UninitializeDefaultDomain() {
         global::Module1.ExitDefaultDomain(null);
     }
 
     // The module has per-process work (its process exit list) and, as a C# assembly, no
     // native initialisers of its own.
-    internal static bool ajg() {
+    internal static bool HasPerProcess() {
         return true;
     }
 
-    internal static bool ajh() {
+    internal static bool HasNative() {
         return false;
     }
 
     // The class-factory object's exit callback: this module registers no class factory, so
     // the object holds none to release.
-    internal static void ahs() {
+    internal static void TermReleaseClassFactories() {
     }
 }

@@ -904,7 +904,7 @@ internal partial class Module1 {
     }
 
     internal unsafe static void RegisterReleaseClassFactories() {
-        global::Module1._atexit_m(((delegate*<void>)(&global::Module1.ahs)));
+        global::Module1._atexit_m(((delegate*<void>)(&global::Module1.TermReleaseClassFactories)));
     }
 
     [global::System.Runtime.CompilerServices.SpecialName()]
@@ -1049,12 +1049,12 @@ internal partial class Module1 {
     [global::System.Security.SecuritySafeCritical()]
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInitializationRequired() {
-        return (global::Module1.ajg() && !global::Module1.aaj) || (global::Module1.ajh() && !global::Module1.aal && ((int)(global::Module1.__native_startup_state)) == 0);
+        return (global::Module1.HasPerProcess() && !global::Module1.InitializedPerProcess) || (global::Module1.HasNative() && !global::Module1.InitializedNative && ((int)(global::Module1.__native_startup_state)) == 0);
     }
 
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool GetStartupFlag() {
-        return global::Module1.aak;
+        return global::Module1.StartupFlag;
     }
 
     internal static void ResetManagedInitialized() {
@@ -1088,7 +1088,7 @@ internal partial class Module1 {
     [global::System.Security.SecurityCritical()]
     internal unsafe static void InitializeDefaultAppDomain(global::b.LanguageSupport* e) {
         global::Module1.SetMessage(((pq*)(e)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        global::Module1.ajk();
+        global::Module1.InitializePerProcess();
     }
 
     [global::System.Security.SecurityCritical(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1105,13 +1105,13 @@ internal partial class Module1 {
     [global::System.Security.SecurityCritical()]
     internal unsafe static int ExitDefaultDomain(void* cookie) {
         global::Module1._exit_callback();
-        global::Module1.aaj = false;
-        if (global::Module1.aau) {
+        global::Module1.InitializedPerProcess = false;
+        if (global::Module1.InitializedNativeFromCctor) {
             global::Module1._cexit();
             global::Module1.__native_startup_state = default(__enative_startup_state);
-            global::Module1.aau = false;
+            global::Module1.InitializedNativeFromCctor = false;
         }
-        global::Module1.aal = false;
+        global::Module1.InitializedNative = false;
         return 0;
     }
 
@@ -1119,10 +1119,10 @@ internal partial class Module1 {
     internal static void DomainUnload(object source, global::System.EventArgs arguments) {
         if ((0 != global::Module1.ManagedInitialized)) {
             if ((0 == global::System.Threading.Interlocked.Exchange(ref global::Module1.UninitializeStarted, 1))) {
-                bool e = (0 == global::System.Threading.Interlocked.Decrement(ref global::Module1.aam));
+                bool e = (0 == global::System.Threading.Interlocked.Decrement(ref global::Module1.LoadedDomainCount));
                 global::Module1.RunAppDomainExitCallbacks();
                 if (e) {
-                    global::Module1.akb();
+                    global::Module1.UninitializeDefaultDomain();
                 }
             }
         }
@@ -1131,10 +1131,10 @@ internal partial class Module1 {
     [global::System.Security.SecurityCritical(), global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Runtime.ConstrainedExecution.ReliabilityContract(global::System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, global::System.Runtime.ConstrainedExecution.Cer.Success)]
     internal unsafe static void Cleanup(global::b.LanguageSupport* e, global::System.Exception innerException) {
         try {
-            bool h = (0 == global::System.Threading.Interlocked.Decrement(ref global::Module1.aam));
+            bool h = (0 == global::System.Threading.Interlocked.Decrement(ref global::Module1.LoadedDomainCount));
             global::Module1.RunAppDomainExitCallbacks();
             if (h) {
-                global::Module1.akb();
+                global::Module1.UninitializeDefaultDomain();
             }
         }
         catch ( global::System.Exception s ) {
@@ -1163,11 +1163,11 @@ internal partial class Module1 {
             try {
             }
             finally {
-                global::System.Threading.Interlocked.Increment(ref global::Module1.aam);
+                global::System.Threading.Interlocked.Increment(ref global::Module1.LoadedDomainCount);
                 h = true;
             }
 
-            global::Module1.ajy(e);
+            global::Module1.RunLoadSteps(e);
         }
         catch ( global::System.Exception s ) {
             if (h) {
@@ -1219,13 +1219,13 @@ internal partial class Module1 {
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
     internal unsafe static void SetLockObject(object value) {
         global::Module1.LockHandle = null;
-        global::Module1.ako(value);
+        global::Module1.AllocLockHandle(value);
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecuritySafeCritical()]
     [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized() {
-        return (global::Module1.akp() != null);
+        return (global::Module1.GetLockObject() != null);
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
@@ -1241,18 +1241,18 @@ internal partial class Module1 {
     internal static void RemoveLockRef() {
         global::Module1.LockCount = global::Module1.LockCount - 1;
         if ((global::Module1.LockCount == 0)) {
-            global::Module1.akq();
+            global::Module1.FreeLockHandle();
         }
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
     internal static void EnterLock() {
-        global::System.Threading.Monitor.Enter(global::Module1.akp());
+        global::System.Threading.Monitor.Enter(global::Module1.GetLockObject());
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
     internal static void ExitLock() {
-        global::System.Threading.Monitor.Exit(global::Module1.akp());
+        global::System.Threading.Monitor.Exit(global::Module1.GetLockObject());
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
@@ -1355,9 +1355,9 @@ internal partial class Module1 {
         iVar1 = 0;
         if (global::Module1.InitializeLock() == flag8) {
             System.IntPtr aar = System.Runtime.InteropServices.Marshal.AllocHGlobal(128 /* 0x80 */);
-            global::Module1.aaz = (delegate*<void>*)EncodePointer(aar.ToPointer());
-            global::Module1.aba = global::Module1.aaz;
-            global::Module1.aay = 0x20;
+            global::Module1.__onexitbegin_m = (delegate*<void>*)EncodePointer(aar.ToPointer());
+            global::Module1.__onexitend_m = global::Module1.__onexitbegin_m;
+            global::Module1.__exit_list_size = 0x20;
             iVar1 = 1;
         }
         return iVar1;
