@@ -1,19 +1,19 @@
 internal partial class Module1 {
 
     // CMessageCenter, CPurchaseDialog and CRegistrationDialog: the window and view-model gcroots start empty.
-    internal unsafe static global::SnagitCommonInterop.CMessageCenter* abn(global::SnagitCommonInterop.CMessageCenter* e) {
+    internal unsafe static global::SnagitCommonInterop.CMessageCenter* ConstructMessageCenter(global::SnagitCommonInterop.CMessageCenter* e) {
         global::Module1.InitWindowRoot(((global::msclr.cd*)(((byte*)(e)) + 4)), null);
         global::Module1.InitMessageCenterViewModelRoot(((global::msclr.ce*)(((byte*)(e)) + 8)), null);
         return e;
     }
 
-    internal unsafe static global::SnagitCommonInterop.CPurchaseDialog* ace(global::SnagitCommonInterop.CPurchaseDialog* e) {
+    internal unsafe static global::SnagitCommonInterop.CPurchaseDialog* ConstructPurchaseDialog(global::SnagitCommonInterop.CPurchaseDialog* e) {
         global::Module1.InitWindowRoot(((global::msclr.cd*)(((byte*)(e)) + 4)), null);
         global::Module1.InitPurchaseDialogViewModelRoot(((global::msclr.cw*)(((byte*)(e)) + 8)), null);
         return e;
     }
 
-    internal unsafe static global::SnagitCommonInterop.CRegistrationDialog* aco(global::SnagitCommonInterop.CRegistrationDialog* e) {
+    internal unsafe static global::SnagitCommonInterop.CRegistrationDialog* ConstructRegistrationDialog(global::SnagitCommonInterop.CRegistrationDialog* e) {
         global::Module1.InitWindowRoot(((global::msclr.cd*)(((byte*)(e)) + 4)), null);
         global::Module1.InitRegistrationDialogViewModelRoot(((global::msclr.cz*)(((byte*)(e)) + 8)), null);
         return e;
@@ -47,7 +47,7 @@ internal partial class Module1 {
     }
 
     // CManagedShowVideoWindow's destructor: members in reverse order.
-    internal unsafe static void ade(global::CManagedShowVideoWindow* e) {
+    internal unsafe static void DestroyManagedVideoWindow(global::CManagedShowVideoWindow* e) {
         global::Module1.FreeVideoWindowHandle(((ed*)(((byte*)(e)) + 8)));
         global::Module1.FreeDelegateProxyHandle(((ec*)(((byte*)(e)) + 4)));
     }

@@ -154,7 +154,7 @@ internal partial class Module1 {
         global::SnagitCommonInterop.CMessageCenter* h;
         try {
             if (e != null) {
-                h = global::Module1.abn(e);
+                h = global::Module1.ConstructMessageCenter(e);
             }
             else {
                 h = null;
@@ -242,7 +242,7 @@ internal partial class Module1 {
         global::SnagitCommonInterop.CPurchaseDialog* h;
         try {
             if (e != null) {
-                h = global::Module1.ace(e);
+                h = global::Module1.ConstructPurchaseDialog(e);
             }
             else {
                 h = null;
@@ -298,7 +298,7 @@ internal partial class Module1 {
         global::SnagitCommonInterop.CRegistrationDialog* h;
         try {
             if (e != null) {
-                h = global::Module1.aco(e);
+                h = global::Module1.ConstructRegistrationDialog(e);
             }
             else {
                 h = null;
@@ -936,14 +936,14 @@ internal partial class Module1 {
     internal unsafe static void DestroyUnmanagedVideoWindow(global::CUnmanagedShowVideoWindow* e) {
         global::CManagedShowVideoWindow* h = ((global::CManagedShowVideoWindow*)(e->m_pVideoWindow));
         if (h != null) {
-            global::Module1.ade(h);
+            global::Module1.DestroyManagedVideoWindow(h);
             global::Module1.delete(((void*)(h)));
         }
         e->m_pVideoWindow = null;
     }
 
     internal unsafe static void* DeleteManagedVideoWindow(global::CManagedShowVideoWindow* e, uint h) {
-        global::Module1.ade(e);
+        global::Module1.DestroyManagedVideoWindow(e);
         if (((h & 1) != 0)) {
             global::Module1.delete(((void*)(e)));
         }
