@@ -508,9 +508,9 @@ internal partial class Module1 {
     }
 
     internal unsafe static void InitMessageCenter(global::SnagitCommonInterop.CMessageCenter* e, global::SnagitCommonInterop.IMessageCenterController* pMessageCenterController, global::SnagitCommonInterop.MessageCenterData* data) {
-        global::ManagedMessageCenterController amd = new global::ManagedMessageCenterController(pMessageCenterController);
+        global::ManagedMessageCenterController controller = new global::ManagedMessageCenterController(pMessageCenterController);
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.MessageCenterViewModel viewModel = new global::SnagitCommonDotNet.MessageCenterViewModel(amd, global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::SnagitCommonDotNet.MessageCenterViewModel viewModel = new global::SnagitCommonDotNet.MessageCenterViewModel(controller, global::Module1.MarshalString(((global::ATL.dn*)(data))));
         global::Module1.ResetMessageCenterViewModel(((global::msclr.ce*)(((byte*)(e)) + 8)), viewModel);
         cg* h = ((cg*)(((byte*)(e)) + 8));
         global::Module1.GetMessageCenterViewModel(h).BuyText = global::Module1.MarshalString(((global::ATL.dn*)(fields + 4)));
@@ -525,8 +525,8 @@ internal partial class Module1 {
         global::Module1.GetMessageCenterViewModel(h).TutorialLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 44)));
         global::Module1.GetMessageCenterViewModel(h).ExpiredText = global::Module1.MarshalString(((global::ATL.dn*)(fields + 40)));
         global::Module1.GetMessageCenterViewModel(h).SurveyLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 48)));
-        global::System.Windows.Window amq = new global::SnagitCommonDotNet.MessageCenterWindow(global::Module1.GetMessageCenterViewModel(h));
-        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), amq);
+        global::System.Windows.Window window = new global::SnagitCommonDotNet.MessageCenterWindow(global::Module1.GetMessageCenterViewModel(h));
+        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), window);
     }
 
     internal unsafe static void ShowMessageCenter(global::SnagitCommonInterop.CMessageCenter* e, HWND__* hOwnerWnd) {
@@ -548,8 +548,8 @@ internal partial class Module1 {
         cf* s = ((cf*)(((byte*)(e)) + 4));
         global::Module1.GetWindow(s).WindowStartupLocation = global::System.Windows.WindowStartupLocation.CenterScreen;
         global::System.Windows.Interop.WindowInteropHelper t = new global::System.Windows.Interop.WindowInteropHelper(global::Module1.GetWindow(s));
-        global::System.IntPtr @as = new global::System.IntPtr(((void*)(hOwnerWnd)));
-        t.Owner = @as;
+        global::System.IntPtr ownerHandle = new global::System.IntPtr(((void*)(hOwnerWnd)));
+        t.Owner = ownerHandle;
         if (global::Module1.GetMessageCenterViewModel(h).IsExpired) {
             global::Module1.GetWindow(s).ShowDialog();
         }
@@ -564,10 +564,9 @@ internal partial class Module1 {
         cf* h = ((cf*)(((byte*)(e)) + 4));
         global::System.Windows.Interop.WindowInteropHelper t = new global::System.Windows.Interop.WindowInteropHelper(global::Module1.GetWindow(h));
         if (bActivate) {
-            global::System.IntPtr @as = t.Handle;
-            global::Module1.ShowWindow(((HWND__*)(((void*)(((uint)(@as.ToInt32())))))), 5);
-            global::System.IntPtr hr = t.Handle;
-            global::Module1.SetForegroundWindow(((HWND__*)(((void*)(((uint)(hr.ToInt32())))))));
+            global::System.IntPtr handle = t.Handle;
+            global::Module1.ShowWindow(((HWND__*)(((void*)(((uint)(handle.ToInt32())))))), 5);
+            global::Module1.SetForegroundWindow(((HWND__*)(((void*)(((uint)(handle.ToInt32())))))));
         }
         else {
             global::System.IntPtr s = t.Handle;
@@ -672,8 +671,8 @@ internal partial class Module1 {
 
     internal unsafe static void InitPurchaseDialog(global::SnagitCommonInterop.CPurchaseDialog* e, global::SnagitCommonInterop.PurchaseDialogData* data) {
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.PurchaseDialogViewModel as1 = new global::SnagitCommonDotNet.PurchaseDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
-        global::Module1.ResetPurchaseDialogViewModel(((global::msclr.cw*)(((byte*)(e)) + 8)), as1);
+        global::SnagitCommonDotNet.PurchaseDialogViewModel viewModel = new global::SnagitCommonDotNet.PurchaseDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::Module1.ResetPurchaseDialogViewModel(((global::msclr.cw*)(((byte*)(e)) + 8)), viewModel);
         cx* h = ((cx*)(((byte*)(e)) + 8));
         global::Module1.GetPurchaseDialogViewModel(h).StoreLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 8)));
         global::Module1.GetPurchaseDialogViewModel(h).PurchaseLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 12)));
@@ -684,8 +683,8 @@ internal partial class Module1 {
         global::Module1.GetPurchaseDialogViewModel(h).HidePrice = *(fields + 5) != 0;
         global::Module1.GetPurchaseDialogViewModel(h).HideContactInfo = *(fields + 6) != 0;
         global::Module1.GetPurchaseDialogViewModel(h).UpgradeAvailable = *(fields + 4) != 0;
-        global::System.Windows.Window ami = new global::SnagitCommonDotNet.PurchaseDialog(global::Module1.GetPurchaseDialogViewModel(h));
-        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), ami);
+        global::System.Windows.Window window = new global::SnagitCommonDotNet.PurchaseDialog(global::Module1.GetPurchaseDialogViewModel(h));
+        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), window);
     }
 
     internal unsafe static void ShowPurchaseDialog(global::SnagitCommonInterop.CPurchaseDialog* e, HWND__* hOwnerWnd) {
@@ -736,15 +735,15 @@ internal partial class Module1 {
 
     internal unsafe static void InitRegistrationDialog(global::SnagitCommonInterop.CRegistrationDialog* e, global::SnagitCommonInterop.RegistrationDialogData* data) {
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.RegistrationDialogViewModel as1 = new global::SnagitCommonDotNet.RegistrationDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
-        global::Module1.ResetRegistrationDialogViewModel(((global::msclr.cz*)(((byte*)(e)) + 8)), as1);
+        global::SnagitCommonDotNet.RegistrationDialogViewModel viewModel = new global::SnagitCommonDotNet.RegistrationDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::Module1.ResetRegistrationDialogViewModel(((global::msclr.cz*)(((byte*)(e)) + 8)), viewModel);
         da* h = ((da*)(((byte*)(e)) + 8));
         global::Module1.GetRegistrationDialogViewModel(h).CanRegister = *(fields + 4) != 0;
         global::Module1.GetRegistrationDialogViewModel(h).RegistrationLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 8)));
         global::Module1.GetRegistrationDialogViewModel(h).NewsletterLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 12)));
         global::Module1.GetRegistrationDialogViewModel(h).PrivacyPolicyLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 16)));
-        global::System.Windows.Window alq = new global::SnagitCommonDotNet.RegistrationDialog(global::Module1.GetRegistrationDialogViewModel(h));
-        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), alq);
+        global::System.Windows.Window window = new global::SnagitCommonDotNet.RegistrationDialog(global::Module1.GetRegistrationDialogViewModel(h));
+        global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), window);
     }
 
     internal unsafe static void ShowRegistrationDialog(global::SnagitCommonInterop.CRegistrationDialog* e, HWND__* hOwnerWnd) {
@@ -1291,13 +1290,12 @@ internal partial class Module1 {
 
     [global::System.Security.SecurityCritical()]
     internal unsafe static int _atexit_helper(delegate*<void> func, uint* __pexit_list_size, delegate*<void>** __ponexitend_e, delegate*<void>** __ponexitbegin_e) {
-        bool locked = true;
         delegate*<void> added = null;
 
         if (func == null) {
             return -1;
         }
-        if (global::Module1.TryEnterLock() == locked) {
+        if (global::Module1.TryEnterLock()) {
             try {
                 delegate*<void>* begin = (delegate*<void>*)DecodePointer(*__ponexitbegin_e);
                 delegate*<void>* end = (delegate*<void>*)DecodePointer(*__ponexitend_e);
@@ -1349,27 +1347,22 @@ internal partial class Module1 {
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
     internal unsafe static int _initatexit_m() {
-        bool flag8 = true;
-        int iVar1;
-
-        iVar1 = 0;
-        if (global::Module1.InitializeLock() == flag8) {
-            System.IntPtr aar = System.Runtime.InteropServices.Marshal.AllocHGlobal(128 /* 0x80 */);
-            global::Module1.__onexitbegin_m = (delegate*<void>*)EncodePointer(aar.ToPointer());
+        int result = 0;
+        if (global::Module1.InitializeLock()) {
+            System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128 /* 0x80 */);
+            global::Module1.__onexitbegin_m = (delegate*<void>*)EncodePointer(block.ToPointer());
             global::Module1.__onexitend_m = global::Module1.__onexitbegin_m;
             global::Module1.__exit_list_size = 0x20;
-            iVar1 = 1;
+            result = 1;
         }
-        return iVar1;
+        return result;
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
     internal unsafe static int _initatexit_app_domain() {
-        bool flag = true;
-
-        if (global::Module1.InitializeLock() == flag) {
-            System.IntPtr aac = System.Runtime.InteropServices.Marshal.AllocHGlobal(128 /* 0x80 */);
-            global::Module1.__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(aac.ToPointer());
+        if (global::Module1.InitializeLock()) {
+            System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128 /* 0x80 */);
+            global::Module1.__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
             global::Module1.__onexitend_app_domain = global::Module1.__onexitbegin_app_domain;
             global::Module1.__exit_list_size_app_domain = 0x20;
         }
