@@ -31,9 +31,9 @@ internal enum __enative_startup_state {
 }
 
 namespace ATL {
-    // CStringW (dn) and its base CSimpleStringT (dp): one pointer to the characters.
-    internal struct dn { }
-    internal struct dp { }
+    // CStringW and its base CSimpleStringT: one pointer to the characters.
+    internal struct CStringW { }
+    internal struct CSimpleStringT { }
     internal struct CComCriticalSection { }
     internal struct CComBSTR { }
     internal struct CComVariant { }
@@ -125,11 +125,11 @@ internal partial class Module1 {
 
     // ATL's CStringW keeps its header (string manager, length, allocated length, references)
     // just before its characters; x86 layout, as the host lays it out.
-    internal unsafe static int GetStringLength(global::ATL.dp* e) {
+    internal unsafe static int GetStringLength(global::ATL.CSimpleStringT* e) {
         return *(((int*)(global::Module1.GetStringBuffer(e))) - 3);
     }
 
-    internal unsafe static char* GetStringBuffer(global::ATL.dp* e) {
+    internal unsafe static char* GetStringBuffer(global::ATL.CSimpleStringT* e) {
         return *(((char**)e));
     }
 

@@ -19,7 +19,7 @@ internal partial class Module1 {
         return e;
     }
 
-    internal unsafe static global::CUnmanagedShowVideoWindow* InitUnmanagedVideoWindow(global::CUnmanagedShowVideoWindow* e, global::ATL.dn* videoLink) {
+    internal unsafe static global::CUnmanagedShowVideoWindow* InitUnmanagedVideoWindow(global::CUnmanagedShowVideoWindow* e, global::ATL.CStringW* videoLink) {
         global::CManagedShowVideoWindow* h = ((global::CManagedShowVideoWindow*)(global::Module1.@new(12)));
         bool s = false;
         global::CManagedShowVideoWindow* t;
@@ -40,7 +40,7 @@ internal partial class Module1 {
         return e;
     }
 
-    internal unsafe static global::CManagedShowVideoWindow* InitManagedVideoWindow(global::CManagedShowVideoWindow* e, global::ATL.dn* videoLink) {
+    internal unsafe static global::CManagedShowVideoWindow* InitManagedVideoWindow(global::CManagedShowVideoWindow* e, global::ATL.CStringW* videoLink) {
         global::Module1.AllocDelegateProxyHandle(((ec*)(((byte*)(e)) + 4)));
         global::Module1.InitVideoWindowRoot(((global::msclr.eb*)(((byte*)(e)) + 8)), new global::SnagitCommonDotNet.ShowVideoWindow(global::Module1.MarshalString(videoLink)));
         return e;

@@ -56,7 +56,7 @@ internal partial class Module1 {
     internal unsafe static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
-    internal unsafe static extern void DestroyString(global::ATL.dn* p0);
+    internal unsafe static extern void DestroyString(global::ATL.CStringW* p0);
 
     [global::System.Runtime.InteropServices.DllImport("USER32.dll", EntryPoint = "SetWindowPos", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
     internal unsafe static extern int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
@@ -68,7 +68,7 @@ internal partial class Module1 {
     internal unsafe static extern int ShowWindow(HWND__* p0, int p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
-    internal unsafe static extern global::ATL.dn* InitString(global::ATL.dn* p0);
+    internal unsafe static extern global::ATL.CStringW* InitString(global::ATL.CStringW* p0);
 
     [global::System.Runtime.InteropServices.DllImport("KERNEL32.dll", EntryPoint = "DeleteCriticalSection", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
     internal unsafe static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
@@ -89,7 +89,7 @@ internal partial class Module1 {
     internal unsafe static extern int VariantCopy(global::tagVARIANT* p0, global::tagVARIANT* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
-    internal unsafe static extern global::ATL.dn* InitString(global::ATL.dn* p0, global::ATL.dn* p1);
+    internal unsafe static extern global::ATL.CStringW* InitString(global::ATL.CStringW* p0, global::ATL.CStringW* p1);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | global::System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), global::System.Security.SuppressUnmanagedCodeSecurity()]
     internal unsafe static extern int InternalDllMain(HINSTANCE__* p0, uint p1, void* p2);
@@ -498,9 +498,9 @@ internal partial class Module1 {
         return new global::System.String(_src, 0, ((int)(_count)));
     }
 
-    internal unsafe static string MarshalString(global::ATL.dn* _from_obj) {
-        uint e = ((uint)(global::Module1.GetStringLength(((global::ATL.dp*)(_from_obj)))));
-        char* h = global::Module1.GetStringBuffer(((global::ATL.dp*)(_from_obj)));
+    internal unsafe static string MarshalString(global::ATL.CStringW* _from_obj) {
+        uint e = ((uint)(global::Module1.GetStringLength(((global::ATL.CSimpleStringT*)(_from_obj)))));
+        char* h = global::Module1.GetStringBuffer(((global::ATL.CSimpleStringT*)(_from_obj)));
         if ((e > 2147483647)) {
             throw new global::System.ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
         }
@@ -510,21 +510,21 @@ internal partial class Module1 {
     internal unsafe static void InitMessageCenter(global::SnagitCommonInterop.CMessageCenter* e, global::SnagitCommonInterop.IMessageCenterController* pMessageCenterController, global::SnagitCommonInterop.MessageCenterData* data) {
         global::ManagedMessageCenterController controller = new global::ManagedMessageCenterController(pMessageCenterController);
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.MessageCenterViewModel viewModel = new global::SnagitCommonDotNet.MessageCenterViewModel(controller, global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::SnagitCommonDotNet.MessageCenterViewModel viewModel = new global::SnagitCommonDotNet.MessageCenterViewModel(controller, global::Module1.MarshalString(((global::ATL.CStringW*)(data))));
         global::Module1.ResetMessageCenterViewModel(((global::msclr.ce*)(((byte*)(e)) + 8)), viewModel);
         cg* h = ((cg*)(((byte*)(e)) + 8));
-        global::Module1.GetMessageCenterViewModel(h).BuyText = global::Module1.MarshalString(((global::ATL.dn*)(fields + 4)));
-        global::Module1.GetMessageCenterViewModel(h).BuyPriceText = global::Module1.MarshalString(((global::ATL.dn*)(fields + 8)));
+        global::Module1.GetMessageCenterViewModel(h).BuyText = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 4)));
+        global::Module1.GetMessageCenterViewModel(h).BuyPriceText = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 8)));
         global::Module1.GetMessageCenterViewModel(h).IsRegistered = *(fields + 12) != 0;
         global::Module1.GetMessageCenterViewModel(h).NumberOfDaysInTrial = *(((int*)(fields + 20)));
         global::Module1.GetMessageCenterViewModel(h).NumberOfDaysLeftInTrial = *(((int*)(fields + 16)));
         global::Module1.GetMessageCenterViewModel(h).CaptureCount = *(((int*)(fields + 24)));
-        global::Module1.GetMessageCenterViewModel(h).FuseVideoLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 28)));
-        global::Module1.GetMessageCenterViewModel(h).OverviewLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 32)));
-        global::Module1.GetMessageCenterViewModel(h).GoogleDriveVideoLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 36)));
-        global::Module1.GetMessageCenterViewModel(h).TutorialLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 44)));
-        global::Module1.GetMessageCenterViewModel(h).ExpiredText = global::Module1.MarshalString(((global::ATL.dn*)(fields + 40)));
-        global::Module1.GetMessageCenterViewModel(h).SurveyLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 48)));
+        global::Module1.GetMessageCenterViewModel(h).FuseVideoLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 28)));
+        global::Module1.GetMessageCenterViewModel(h).OverviewLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 32)));
+        global::Module1.GetMessageCenterViewModel(h).GoogleDriveVideoLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 36)));
+        global::Module1.GetMessageCenterViewModel(h).TutorialLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 44)));
+        global::Module1.GetMessageCenterViewModel(h).ExpiredText = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 40)));
+        global::Module1.GetMessageCenterViewModel(h).SurveyLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 48)));
         global::System.Windows.Window window = new global::SnagitCommonDotNet.MessageCenterWindow(global::Module1.GetMessageCenterViewModel(h));
         global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), window);
     }
@@ -671,15 +671,15 @@ internal partial class Module1 {
 
     internal unsafe static void InitPurchaseDialog(global::SnagitCommonInterop.CPurchaseDialog* e, global::SnagitCommonInterop.PurchaseDialogData* data) {
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.PurchaseDialogViewModel viewModel = new global::SnagitCommonDotNet.PurchaseDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::SnagitCommonDotNet.PurchaseDialogViewModel viewModel = new global::SnagitCommonDotNet.PurchaseDialogViewModel(global::Module1.MarshalString(((global::ATL.CStringW*)(data))));
         global::Module1.ResetPurchaseDialogViewModel(((global::msclr.cw*)(((byte*)(e)) + 8)), viewModel);
         cx* h = ((cx*)(((byte*)(e)) + 8));
-        global::Module1.GetPurchaseDialogViewModel(h).StoreLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 8)));
-        global::Module1.GetPurchaseDialogViewModel(h).PurchaseLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 12)));
-        global::Module1.GetPurchaseDialogViewModel(h).UpgradeLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 16)));
-        global::Module1.GetPurchaseDialogViewModel(h).ResellerPhone1 = global::Module1.MarshalString(((global::ATL.dn*)(fields + 20)));
-        global::Module1.GetPurchaseDialogViewModel(h).ResellerPhone2 = global::Module1.MarshalString(((global::ATL.dn*)(fields + 24)));
-        global::Module1.GetPurchaseDialogViewModel(h).WebPage = global::Module1.MarshalString(((global::ATL.dn*)(fields + 28)));
+        global::Module1.GetPurchaseDialogViewModel(h).StoreLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 8)));
+        global::Module1.GetPurchaseDialogViewModel(h).PurchaseLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 12)));
+        global::Module1.GetPurchaseDialogViewModel(h).UpgradeLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 16)));
+        global::Module1.GetPurchaseDialogViewModel(h).ResellerPhone1 = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 20)));
+        global::Module1.GetPurchaseDialogViewModel(h).ResellerPhone2 = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 24)));
+        global::Module1.GetPurchaseDialogViewModel(h).WebPage = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 28)));
         global::Module1.GetPurchaseDialogViewModel(h).HidePrice = *(fields + 5) != 0;
         global::Module1.GetPurchaseDialogViewModel(h).HideContactInfo = *(fields + 6) != 0;
         global::Module1.GetPurchaseDialogViewModel(h).UpgradeAvailable = *(fields + 4) != 0;
@@ -735,13 +735,13 @@ internal partial class Module1 {
 
     internal unsafe static void InitRegistrationDialog(global::SnagitCommonInterop.CRegistrationDialog* e, global::SnagitCommonInterop.RegistrationDialogData* data) {
         byte* fields = ((byte*)(data));
-        global::SnagitCommonDotNet.RegistrationDialogViewModel viewModel = new global::SnagitCommonDotNet.RegistrationDialogViewModel(global::Module1.MarshalString(((global::ATL.dn*)(data))));
+        global::SnagitCommonDotNet.RegistrationDialogViewModel viewModel = new global::SnagitCommonDotNet.RegistrationDialogViewModel(global::Module1.MarshalString(((global::ATL.CStringW*)(data))));
         global::Module1.ResetRegistrationDialogViewModel(((global::msclr.cz*)(((byte*)(e)) + 8)), viewModel);
         da* h = ((da*)(((byte*)(e)) + 8));
         global::Module1.GetRegistrationDialogViewModel(h).CanRegister = *(fields + 4) != 0;
-        global::Module1.GetRegistrationDialogViewModel(h).RegistrationLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 8)));
-        global::Module1.GetRegistrationDialogViewModel(h).NewsletterLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 12)));
-        global::Module1.GetRegistrationDialogViewModel(h).PrivacyPolicyLink = global::Module1.MarshalString(((global::ATL.dn*)(fields + 16)));
+        global::Module1.GetRegistrationDialogViewModel(h).RegistrationLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 8)));
+        global::Module1.GetRegistrationDialogViewModel(h).NewsletterLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 12)));
+        global::Module1.GetRegistrationDialogViewModel(h).PrivacyPolicyLink = global::Module1.MarshalString(((global::ATL.CStringW*)(fields + 16)));
         global::System.Windows.Window window = new global::SnagitCommonDotNet.RegistrationDialog(global::Module1.GetRegistrationDialogViewModel(h));
         global::Module1.ResetWindow(((global::msclr.cd*)(((byte*)(e)) + 4)), window);
     }
@@ -871,7 +871,7 @@ internal partial class Module1 {
 
     [global::System.Runtime.CompilerServices.SpecialName()]
     internal unsafe static global::CArchive* AssignArchive(global::CArchive* e, global::CArchive* arSrc) {
-        global::Module1.InitString(((global::ATL.dn*)(((byte*)(e)) + 20)));
+        global::Module1.InitString(((global::ATL.CStringW*)(((byte*)(e)) + 20)));
         return e;
     }
 

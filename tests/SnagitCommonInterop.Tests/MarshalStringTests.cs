@@ -20,7 +20,7 @@ namespace SnagitCommonInterop.Tests {
                 }
                 chars[text.Length] = '\0';
                 char* cstring = chars;
-                return global::Module1.MarshalString((global::ATL.dn*)&cstring);
+                return global::Module1.MarshalString((global::ATL.CStringW*)&cstring);
             }
             finally {
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(block);
