@@ -69,7 +69,7 @@ namespace msclr.delegate_map.@internal {
     internal struct ea { }
 }
 
-namespace b {
+namespace CrtImplementationDetails {
     internal class Progress {
         internal enum State {
             Uninitialized,
@@ -186,7 +186,7 @@ internal partial class Module1 {
 
     // The load steps, in order: the default domain's, the application domain's exit list,
     // then the unload handler.
-    internal unsafe static void RunLoadSteps(global::b.LanguageSupport* e) {
+    internal unsafe static void RunLoadSteps(global::CrtImplementationDetails.LanguageSupport* e) {
         global::Module1.IsDefaultDomain = global::System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (global::Module1.IsDefaultDomain && global::Module1.IsInitializationRequired()) {
             global::Module1.InitializeDefaultAppDomain(e);

@@ -4,17 +4,17 @@ internal partial class Module1 {
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static int UninitializeStarted;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static global::b.Progress.State VtablesState;
+    internal static global::CrtImplementationDetails.Progress.State VtablesState;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static bool IsDefaultDomain;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static global::b.Progress.State NativeState;
+    internal static global::CrtImplementationDetails.Progress.State NativeState;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static int ManagedInitialized;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static global::b.Progress.State PerProcessState;
+    internal static global::CrtImplementationDetails.Progress.State PerProcessState;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
-    internal static global::b.Progress.State PerAppDomainState;
+    internal static global::CrtImplementationDetails.Progress.State PerAppDomainState;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static uint __exit_list_size_app_domain;
     [global::System.Runtime.CompilerServices.FixedAddressValueType()]
@@ -1018,19 +1018,19 @@ internal partial class Module1 {
     }
 
     internal static void ThrowNestedModuleLoadException(global::System.Exception innerException, global::System.Exception nestedException) {
-        throw new global::b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new global::CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage) {
-        throw new global::b.ModuleLoadException(errorMessage);
+        throw new global::CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage, global::System.Exception innerException) {
-        throw new global::b.ModuleLoadException(errorMessage, innerException);
+        throw new global::CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(global::System.EventHandler handler) {
-        global::b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        global::CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [global::System.Security.SecuritySafeCritical()]
@@ -1069,29 +1069,29 @@ internal partial class Module1 {
     }
 
     internal static void ResetPerProcessState() {
-        global::Module1.PerProcessState = default(global::b.Progress.State);
+        global::Module1.PerProcessState = default(global::CrtImplementationDetails.Progress.State);
     }
 
     internal static void ResetNativeState() {
-        global::Module1.NativeState = default(global::b.Progress.State);
+        global::Module1.NativeState = default(global::CrtImplementationDetails.Progress.State);
     }
 
     internal static void ResetPerAppDomainState() {
-        global::Module1.PerAppDomainState = default(global::b.Progress.State);
+        global::Module1.PerAppDomainState = default(global::CrtImplementationDetails.Progress.State);
     }
 
     internal static void ResetVtablesState() {
-        global::Module1.VtablesState = default(global::b.Progress.State);
+        global::Module1.VtablesState = default(global::CrtImplementationDetails.Progress.State);
     }
 
     [global::System.Security.SecurityCritical()]
-    internal unsafe static void InitializeDefaultAppDomain(global::b.LanguageSupport* e) {
+    internal unsafe static void InitializeDefaultAppDomain(global::CrtImplementationDetails.LanguageSupport* e) {
         global::Module1.SetMessage(((pq*)(e)), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         global::Module1.InitializePerProcess();
     }
 
     [global::System.Security.SecurityCritical(), global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal unsafe static void InitializeUninitializer(global::b.LanguageSupport* e) {
+    internal unsafe static void InitializeUninitializer(global::CrtImplementationDetails.LanguageSupport* e) {
         global::Module1.SetMessage(((pq*)(e)), "The C++ module failed to load during registration for the unload events.\n");
         global::Module1.RegisterModuleUninitializer(new global::System.EventHandler(global::Module1.DomainUnload));
     }
@@ -1128,7 +1128,7 @@ internal partial class Module1 {
     }
 
     [global::System.Security.SecurityCritical(), global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Runtime.ConstrainedExecution.ReliabilityContract(global::System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, global::System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal unsafe static void Cleanup(global::b.LanguageSupport* e, global::System.Exception innerException) {
+    internal unsafe static void Cleanup(global::CrtImplementationDetails.LanguageSupport* e, global::System.Exception innerException) {
         try {
             bool h = (0 == global::System.Threading.Interlocked.Decrement(ref global::Module1.LoadedDomainCount));
             global::Module1.RunAppDomainExitCallbacks();
@@ -1142,18 +1142,18 @@ internal partial class Module1 {
     }
 
     [global::System.Security.SecurityCritical()]
-    internal unsafe static global::b.LanguageSupport* ConstructLanguageSupport(global::b.LanguageSupport* e) {
+    internal unsafe static global::CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(global::CrtImplementationDetails.LanguageSupport* e) {
         global::Module1.AllocMessageHandle(((pq*)(e)));
         return e;
     }
 
     [global::System.Security.SecurityCritical()]
-    internal unsafe static void DestroyLanguageSupport(global::b.LanguageSupport* e) {
+    internal unsafe static void DestroyLanguageSupport(global::CrtImplementationDetails.LanguageSupport* e) {
         global::Module1.FreeMessageHandle(((pq*)(e)));
     }
 
     [global::System.Security.SecurityCritical(), global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Runtime.ConstrainedExecution.ReliabilityContract(global::System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, global::System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal unsafe static void Initialize(global::b.LanguageSupport* e) {
+    internal unsafe static void Initialize(global::CrtImplementationDetails.LanguageSupport* e) {
         bool h = false;
         global::System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
@@ -1371,7 +1371,7 @@ internal partial class Module1 {
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static global::System.ModuleHandle GetThisModuleHandle() {
-        return typeof(global::b.ThisModule).Module.ModuleHandle;
+        return typeof(global::CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [global::System.Diagnostics.DebuggerStepThroughAttribute(), global::System.Security.SecurityCritical()]
