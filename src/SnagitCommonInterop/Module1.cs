@@ -126,7 +126,6 @@ internal partial class Module1 {
 
     #endregion
 
-    #region TempFixup
     internal unsafe static global::SnagitCommonInterop.IMessageCenter* AssignMessageCenter(global::SnagitCommonInterop.IMessageCenter* e, global::SnagitCommonInterop.IMessageCenter* h) {
         return e;
     }
@@ -1382,7 +1381,5 @@ internal partial class Module1 {
         h = rmh.GetFunctionPointer();
         return ((delegate*<void*>)(h.ToPointer()));
     }
-
-    #endregion
 
 }
