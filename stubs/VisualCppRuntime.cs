@@ -16,13 +16,13 @@ internal struct PostDllMain { }
 internal struct PostRawDllMain { }
 
 // gcroot<T>: one GCHandle slot.
-internal struct cf { }
-internal struct cg { }
-internal struct cx { }
-internal struct da { }
-internal struct ec { }
-internal struct ed { }
-internal struct pq { }
+internal struct cf { }  // gcroot<Window^>
+internal struct cg { }  // gcroot<MessageCenterViewModel^>
+internal struct cx { }  // gcroot<PurchaseDialogViewModel^>
+internal struct da { }  // gcroot<RegistrationDialogViewModel^>
+internal struct ec { }  // gcroot<delegate_proxy_type^>
+internal struct ed { }  // gcroot<ShowVideoWindow^>
+internal struct pq { }  // gcroot<String^>, the load-error message
 
 internal enum __enative_startup_state {
     __uninitialized,
@@ -53,20 +53,21 @@ namespace std {
     internal struct cc { }
 }
 
+// auto_gcroot<T>: a gcroot that disposes the object it lets go of.
 namespace msclr {
-    internal struct cd { }
-    internal struct ce { }
-    internal struct cw { }
-    internal struct cz { }
-    internal struct eb { }
+    internal struct cd { }  // auto_gcroot<Window^>
+    internal struct ce { }  // auto_gcroot<MessageCenterViewModel^>
+    internal struct cw { }  // auto_gcroot<PurchaseDialogViewModel^>
+    internal struct cz { }  // auto_gcroot<RegistrationDialogViewModel^>
+    internal struct eb { }  // auto_gcroot<ShowVideoWindow^>
 }
 
 namespace msclr.interop.details {
-    internal struct dh { }
+    internal struct dh { }  // char_buffer<char>
 }
 
 namespace msclr.delegate_map.@internal {
-    internal struct ea { }
+    internal struct ea { }  // delegate_proxy_factory<CManagedShowVideoWindow>
 }
 
 namespace CrtImplementationDetails {
